@@ -68,12 +68,12 @@ namespace OSTLocator.Tests
             Answer = answer;
             timer.Tick += delegate
             {
-                foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null && form.Visible && form.DialogResult == DialogResult.None)
                     {
-                        lock (Texts) Texts.Add((string)text.GetValue(form));
+                        Texts.Add((string)text.GetValue(form));
                         form.DialogResult = Answer;
                     }
                 }
@@ -84,7 +84,7 @@ namespace OSTLocator.Tests
         /// <summary>Pumps messages until a box with this text was answered, or 20 s passed.</summary>
         public bool WaitFor(string message)
         {
-            return Ui.PumpUntil(() => { lock (Texts) return Texts.Contains(message); });
+            return Ui.PumpUntil(() => Texts.Contains(message));
         }
 
         public void Dispose()
@@ -175,10 +175,10 @@ namespace OSTLocator.Tests
             owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
         }
 
-        /// <summary>Raises a protected On… method of a control, as the control itself does.</summary>
-        public static void Raise(Control control, string method, EventArgs args)
+        /// <summary>Raises a protected On… method of the grid, as the grid itself does.</summary>
+        public static void Raise(DataGridView grid, string method, EventArgs args)
         {
-            typeof(DataGridView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+            typeof(DataGridView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { args });
         }
 
         /// <summary>
