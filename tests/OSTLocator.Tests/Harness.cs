@@ -60,12 +60,11 @@ namespace OSTLocator.Tests
     sealed class Alerts : IDisposable
     {
         public readonly List<string> Texts = new List<string>();
-        public DialogResult Answer;
+        public DialogResult Answer = DialogResult.OK;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
-        public Alerts(DialogResult answer)
+        public Alerts()
         {
-            Answer = answer;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -151,7 +150,7 @@ namespace OSTLocator.Tests
         {
             Run(() =>
             {
-                using (Alerts alerts = new Alerts(DialogResult.OK))
+                using (Alerts alerts = new Alerts())
                 {
                     PSTFileLocator form = new PSTFileLocator();
                     form.Show();
