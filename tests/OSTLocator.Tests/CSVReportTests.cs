@@ -15,7 +15,7 @@ namespace OSTLocator.Tests
             table.Columns.Add("Name");
             table.Columns.Add("Note");
             table.Rows.Add("say \"hi\"", "one\r\ntwo\nthree");
-            table.Rows.Add(DBNull.Value, "last");
+            table.Rows.Add(DBNull.Value, "last, at end");
             string path = Path.GetTempFileName();
             try
             {
@@ -23,7 +23,8 @@ namespace OSTLocator.Tests
                 new CSVReport().CreateCSVfile(table, path, true);
 
                 string nl = Environment.NewLine;
-                string once = "Name,Note" + nl + "say \"\"hi\"\",onetwothree" + nl + ",last" + nl;
+                // A value that holds a quote or a comma is enclosed in quotes.
+                string once = "Name,Note" + nl + "\"say \"\"hi\"\"\",onetwothree" + nl + ",\"last, at end\"" + nl;
                 Assert.Equal(once + once, File.ReadAllText(path));
             }
             finally

@@ -39,6 +39,12 @@ namespace PrinoVex.Gadgets
                             // behind.
                             strData = strData.Replace("\r\n", "");
                             strData = strData.Replace("\n", "");
+                            // A value holding a comma or a quote is enclosed in quotes, so that it
+                            // stays one column.
+                            if (strData.IndexOfAny(new char[] { ',', '"' }) >= 0)
+                            {
+                                strData = "\"" + strData + "\"";
+                            }
                             sw.Write(strData);
                         }
                         if (i < icount - 1)
