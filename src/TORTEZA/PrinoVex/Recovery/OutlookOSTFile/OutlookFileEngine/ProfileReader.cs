@@ -46,6 +46,8 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
                key = Registry.CurrentUser.OpenSubKey(m_strRegisteryPath);
 
                String[] strSubKeysArr = key.GetSubKeyNames();
+               // Each profile is opened again by its full path, so the root key is not needed now.
+               key.Close();
 
                if (strSubKeysArr != null)
                {
@@ -115,8 +117,8 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
                    // skips only that subkey.
                    try
                    {
-                       //open the current subkey.
-                       RegistryKey currentSubKey = prKey.OpenSubKey(strSubKeyName);
+                       //open the current subkey; it is closed once its values are read.
+                       using (RegistryKey currentSubKey = prKey.OpenSubKey(strSubKeyName))
                        //Get the value names of the key
                        if (currentSubKey != null)
                        {
@@ -171,6 +173,7 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
                        m_objLogFile.Fatal(ex.StackTrace);
                    }
                }
+               prKey.Close();
            }
            catch (Exception ex)
            {
@@ -334,6 +337,7 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
                 rk = Registry.CurrentUser.OpenSubKey(PSTGuid.ToString());
 
                 Object objPST = rk.GetValue(keyValueName, 0);
+                rk.Close();
 
                 byte[] bytearr = objPST as byte[];
 
