@@ -131,10 +131,11 @@ namespace OSTLocator
                 {
                     foreach (string strPSTFile in profile.PSTFiles)
                     {
-                        // Length throws for a file listed in a profile but missing on disk. The
-                        // exception leaves PopulateGrid and is logged by the Load handler, and
-                        // later files are not added.
+                        // ProfileReader lists only files that exist, but one may be gone since.
+                        // It is left out, as Length would throw for it and stop the listing.
                         System.IO.FileInfo file = new System.IO.FileInfo(strPSTFile);
+                        if (!file.Exists)
+                            continue;
                         // Bytes to MB (1024 × 1024). For example, 52,428,800 bytes gives 50.00
                         // with "F2".
                         float fileLen = file.Length / 1048576.0f;
@@ -142,8 +143,8 @@ namespace OSTLocator
                         // Cell order must match the designer's column order: 0 tick, 1 icon (null,
                         // so the column's image is shown), 2 file name, 3 profile, 4 size, 5
                         // created, 6 last accessed, 7 link. getListOfSelectedFiles reads cells 0
-                        // and 2, openFileLocation reads column 2, and the click handler tests
-                        // column 7, so moving a column changes what they read.
+                        // and 2, and the click handler tests column 7, so moving a column changes
+                        // what they read.
                         string[] row1 = { true.ToString(),
                                           null,
                                           file.Name.ToString(),
@@ -162,12 +163,13 @@ namespace OSTLocator
                                           "Open File Location.."
                                         };
 
-                        dataGridViewOSTFiles.Rows.Add(row1);
+                        // The row keeps its full path, which openFileLocation reads.
+                        dataGridViewOSTFiles.Rows[dataGridViewOSTFiles.Rows.Add(row1)].Tag = file.FullName;
 
 
-                        // The full paths are kept in grid order, but every lookup matches on file
+                        // The full paths are kept in grid order, but the copy matches on file
                         // name only. Where two profiles list files with the same name in different
-                        // folders, the first path added is the one used.
+                        // folders, the first path added is the one it uses.
                         this.m_objFileList.Add(file.FullName.ToString());
                     }
                 }
@@ -410,7 +412,8 @@ namespace OSTLocator
                 objTodaysDateTime = System.DateTime.Now;
                 strPathForCpy = null;
                 strPathForCpy = destinationPath;
-                this.tbxDestinationPath.Text = null;
+                // This runs on the worker thread, so the box is cleared on the UI thread.
+                this.Invoke((MethodInvoker)delegate { this.tbxDestinationPath.Text = null; });
 
                 if (!String.IsNullOrEmpty(strPathForCpy))
                 {
@@ -442,7 +445,8 @@ namespace OSTLocator
                     // ticked still leaves an empty folder.
                     Directory.CreateDirectory(strPathForCpy);
                     selectedFilesToCpy = new ArrayList();
-                    this.getListOfSelectedFiles(ref selectedFilesToCpy);
+                    // The grid is read on the UI thread.
+                    this.Invoke((MethodInvoker)delegate { this.getListOfSelectedFiles(ref selectedFilesToCpy); });
 
                     try
                     {
@@ -518,6 +522,10 @@ namespace OSTLocator
                 m_CLogFile.Error(Excep.Message);
                 m_CLogFile.Error(Excep.Source);
                 m_CLogFile.Error(Excep.StackTrace);
+                // Nothing was copied, as when the folder cannot be created. Like the empty
+                // selection, the error is shown here and the count alert is skipped.
+                Util.ShowAlert(ConfigurationManager.Title + ConfigurationManager.AppVersion, Excep.Message);
+                this.m_EmptyList = true;
             }
 
             return flag;
@@ -642,16 +650,18 @@ namespace OSTLocator
                     return;
                 }
                 m_EmptyList = false;
-                Browser browse = new Browser();
-                browse.ShowDialog(this);
+                using (Browser browse = new Browser())
+                {
+                    browse.ShowDialog(this);
 
-                // A cancelled dialog starts no copy.
-                if (browse.DialogResult == DialogResult.Cancel)
-                    return;
-                m_DestinationPath = browse.tbxDestinationPath.Text;
-                // The chosen path reaches DoWork as e.Argument. RunWorkerAsync throws if the
-                // worker is still busy, and the catch below logs it.
-                workerThread.RunWorkerAsync(browse.tbxDestinationPath.Text);
+                    // A cancelled dialog starts no copy.
+                    if (browse.DialogResult == DialogResult.Cancel)
+                        return;
+                    m_DestinationPath = browse.tbxDestinationPath.Text;
+                    // The chosen path reaches DoWork as e.Argument. RunWorkerAsync throws if the
+                    // worker is still busy, and the catch below logs it.
+                    workerThread.RunWorkerAsync(browse.tbxDestinationPath.Text);
+                }
             }
             catch (Exception Excep)
             {
@@ -823,8 +833,9 @@ namespace OSTLocator
                 {
                     FileInfo file = new FileInfo(strfilename);
 
-                    // Compares with the file name in column 2 of the hovered row.
-                    if (file.Name.Equals(dataGridViewOSTFiles[2, m_intCurrentMouseOverRow].Value.ToString()))
+                    // Compares with the full path kept in the hovered row, so that files of the
+                    // same name in different folders are told apart.
+                    if (file.FullName.Equals(dataGridViewOSTFiles.Rows[m_intCurrentMouseOverRow].Tag))
                     {
                         FileLocationPath = file.FullName;
                         break;

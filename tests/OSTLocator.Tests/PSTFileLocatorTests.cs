@@ -119,26 +119,31 @@ namespace OSTLocator.Tests
             }
         }
 
+        /// <summary>Two profiles hold files of the same name; each row shows its own file.</summary>
         [Fact]
         public void LinkCellAndOpenFolderShowTheRowsFileInExplorer()
         {
-            using (TestProfile profile = new TestProfile())
+            using (TestProfile home = new TestProfile())
+            using (TestProfile work = new TestProfile())
             {
-                profile.AddFile("first.pst", 10);
-                string second = profile.AddFile("second.pst", 10);
+                string homeMail = home.AddFile("mail.pst", 10);
+                string workMail = work.AddFile("mail.pst", 10);
                 Ui.WithForm((form, alerts) =>
                 {
                     DataGridView grid = Ui.Get<DataGridView>(form, "dataGridViewOSTFiles");
-                    int row = RowsOf(form, profile).Single(r => (string)r.Cells[2].Value == "second.pst").Index;
+                    int homeRow = RowsOf(form, home).Single().Index;
+                    int workRow = RowsOf(form, work).Single().Index;
 
-                    string[] calls = Ui.RecordExplorer(2, () =>
+                    string[] calls = Ui.RecordExplorer(3, () =>
                     {
-                        Ui.Raise(grid, "OnCellMouseEnter", new DataGridViewCellEventArgs(7, row));
-                        Ui.Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(7, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                        Ui.Raise(grid, "OnCellMouseEnter", new DataGridViewCellEventArgs(7, homeRow));
+                        Ui.Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(7, homeRow, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                         Ui.Get<ToolStripMenuItem>(form, "openFolderToolStripMenuItem").PerformClick();
+                        Ui.Raise(grid, "OnCellMouseEnter", new DataGridViewCellEventArgs(7, workRow));
+                        Ui.Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(7, workRow, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                     });
 
-                    Assert.Equal(new[] { "/SELECT," + second, "/SELECT," + second }, calls);
+                    Assert.Equal(new[] { "/SELECT," + homeMail, "/SELECT," + homeMail, "/SELECT," + workMail }, calls);
                 });
             }
         }
