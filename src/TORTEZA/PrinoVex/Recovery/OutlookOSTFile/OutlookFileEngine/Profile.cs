@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Runtime.CompilerServices;
 
 namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
 {
@@ -12,7 +11,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
         private string strProfileName;
         public ArrayList PSTFiles;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Profile()
         {
             PSTFiles = new ArrayList();
@@ -20,11 +18,9 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
 
         public string ProfileName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return strProfileName; }
 
             // Set only within this assembly.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal set { strProfileName = value; }
         }
     }

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Text;
 using System.IO;
 using log4net;
-using System.Runtime.CompilerServices;
 namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
 {
     /// <summary>
@@ -30,7 +29,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
        /// This method reads registery and get all profiles from registery
        /// </summary>
        /// <returns></returns>
-       [MethodImpl(MethodImplOptions.NoInlining)]
        public Profile[] ReadRegisteryForOutlookProfiles()
        {
            // Stays null, not an empty array, when the root key cannot be read or no profile yields
@@ -93,7 +91,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
        /// </summary>
        /// <param name="p_strProfileName">profile Name</param>
        /// <returns></returns>
-       [MethodImpl(MethodImplOptions.NoInlining)]
        private Profile GetProfiles(string p_strProfileName)
        {
            // Created lazily on the first subkey holding the value with non-null data. A profile
@@ -183,7 +180,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
            return objReturnProfile;
        }
 
-       [MethodImpl(MethodImplOptions.NoInlining)]
        private   string  GetPSTsForProfile(Object profileName)
         {
             m_objLogFile.Debug("ProfileReader.GetPSTsForProfile started..");
@@ -268,7 +264,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
                 return PSTPath;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private  object  IsAPST(object PSTGuid)
         {
             m_objLogFile.Debug("ProfileReader.IsAPST  started..");
@@ -316,7 +311,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
             return IsAPST;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public object PSTlocation(object PSTGuid)
         {
             m_objLogFile.Debug("ProfileReader.PSTlocation  started..");
@@ -383,7 +377,6 @@ namespace TORTEZA.PrinoVex.Recovery.OutlookOSTFile.OutlookFileEngine
         }
 
 
-       [MethodImpl(MethodImplOptions.NoInlining)]
        private string  PSTFileName(object PSTGuid)
         {
             m_objLogFile.Debug("ProfileReader.PSTFileName  started..");
