@@ -147,7 +147,7 @@ namespace OSTLocator
                         // what they read.
                         string[] row1 = { true.ToString(),
                                           null,
-                                          file.Name.ToString(),
+                                          file.Name,
                                           profile.ProfileName,
                                           fileLen.ToString("F2"),
                                           file.CreationTime .Day +
@@ -170,7 +170,7 @@ namespace OSTLocator
                         // The full paths are kept in grid order, but the copy matches on file
                         // name only. Where two profiles list files with the same name in different
                         // folders, the first path added is the one it uses.
-                        this.m_objFileList.Add(file.FullName.ToString());
+                        this.m_objFileList.Add(file.FullName);
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace OSTLocator
                         float flen = file.Length / 1073741824.0f;
 
                         string[] row1 = { true.ToString(), 
-                                          file.Name.ToString(), 
+                                          file.Name, 
                                           flen.ToString(),
                                           file.CreationTime .Day +
                                           "/" +
@@ -408,9 +408,7 @@ namespace OSTLocator
             bool flag = false;
             try
             {
-                DateTime objTodaysDateTime = new DateTime();
-                objTodaysDateTime = System.DateTime.Now;
-                strPathForCpy = null;
+                DateTime objTodaysDateTime = System.DateTime.Now;
                 strPathForCpy = destinationPath;
                 // This runs on the worker thread, so the box is cleared on the UI thread.
                 this.Invoke((MethodInvoker)delegate { this.tbxDestinationPath.Text = null; });
@@ -463,14 +461,13 @@ namespace OSTLocator
                         else
                         {
                             p_intCpyCount = 0;
-                            foreach(string name in selectedFilesToCpy)   
+                            foreach(string strFileName in selectedFilesToCpy)   
                             {
-                                string strFileName = name;
                                 try
                                 {
-                                    foreach (string strFileLocationL in this.m_objFileList)
+                                    foreach (string strFileLocation in this.m_objFileList)
                                     {
-                                        FileInfo fileInfo = new FileInfo(strFileLocationL);
+                                        FileInfo fileInfo = new FileInfo(strFileLocation);
                                         if (fileInfo.Name.Equals(strFileName))
                                         {
                                             try
@@ -784,8 +781,6 @@ namespace OSTLocator
                 contextMenuStrip1.Show(dataGridViewOSTFiles, new Point(e.X, e.Y));
                 // Hidden in the designer, so it is made visible on each right-click.
                 openFolderToolStripMenuItem.Visible = true;
-                            
-                int rowIndex = dataGridViewOSTFiles.HitTest(e.X, e.Y).RowIndex;
 
                 dataGridViewOSTFiles.Refresh();
                 
@@ -801,9 +796,6 @@ namespace OSTLocator
 
         private void dataGridViewOSTFiles_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            m_intCurrentMouseOverRow = -1;
-            m_intCurrentMouseOverClmn = -1;
-
             m_intCurrentMouseOverRow = e.RowIndex;
 
             m_intCurrentMouseOverClmn = e.ColumnIndex;
