@@ -59,8 +59,8 @@ namespace OSTLocator
             this.FileLocation = new System.Windows.Forms.DataGridViewLinkColumn();
             this.groupBoxSavePath = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.pnlGropupbx = new System.Windows.Forms.Panel();
-            this.btnGropubxCancel = new System.Windows.Forms.Button();
+            this.pnlGroupBox = new System.Windows.Forms.Panel();
+            this.btnGroupBoxCancel = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.tbxDestinationPath = new System.Windows.Forms.TextBox();
@@ -72,7 +72,7 @@ namespace OSTLocator
             this.menuStripOSTLocator.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOSTFiles)).BeginInit();
             this.groupBoxSavePath.SuspendLayout();
-            this.pnlGropupbx.SuspendLayout();
+            this.pnlGroupBox.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -351,7 +351,7 @@ namespace OSTLocator
             // groupBoxSavePath
             // 
             this.groupBoxSavePath.Controls.Add(this.label1);
-            this.groupBoxSavePath.Controls.Add(this.pnlGropupbx);
+            this.groupBoxSavePath.Controls.Add(this.pnlGroupBox);
             this.groupBoxSavePath.Controls.Add(this.btnBrowse);
             this.groupBoxSavePath.Controls.Add(this.tbxDestinationPath);
             this.groupBoxSavePath.Location = new System.Drawing.Point(108, 91);
@@ -376,29 +376,29 @@ namespace OSTLocator
             this.label1.TabIndex = 5;
             this.label1.Text = "Select the folder where the files are to be copied.";
             // 
-            // pnlGropupbx
+            // pnlGroupBox
             // 
-            this.pnlGropupbx.BackgroundImage = global::OSTLocator.Properties.Resources.back3;
-            this.pnlGropupbx.Controls.Add(this.btnGropubxCancel);
-            this.pnlGropupbx.Controls.Add(this.btnOk);
-            this.pnlGropupbx.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlGropupbx.Location = new System.Drawing.Point(0, 108);
-            this.pnlGropupbx.Name = "pnlGropupbx";
-            this.pnlGropupbx.Size = new System.Drawing.Size(550, 41);
-            this.pnlGropupbx.TabIndex = 4;
+            this.pnlGroupBox.BackgroundImage = global::OSTLocator.Properties.Resources.back3;
+            this.pnlGroupBox.Controls.Add(this.btnGroupBoxCancel);
+            this.pnlGroupBox.Controls.Add(this.btnOk);
+            this.pnlGroupBox.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlGroupBox.Location = new System.Drawing.Point(0, 108);
+            this.pnlGroupBox.Name = "pnlGroupBox";
+            this.pnlGroupBox.Size = new System.Drawing.Size(550, 41);
+            this.pnlGroupBox.TabIndex = 4;
             // 
-            // btnGropubxCancel
+            // btnGroupBoxCancel
             // 
-            this.btnGropubxCancel.BackColor = System.Drawing.Color.Transparent;
-            this.btnGropubxCancel.Font = new System.Drawing.Font("Tahoma", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnGropubxCancel.Location = new System.Drawing.Point(258, 4);
-            this.btnGropubxCancel.Margin = new System.Windows.Forms.Padding(0);
-            this.btnGropubxCancel.Name = "btnGropubxCancel";
-            this.btnGropubxCancel.Size = new System.Drawing.Size(139, 34);
-            this.btnGropubxCancel.TabIndex = 5;
-            this.btnGropubxCancel.Text = "Cancel";
-            this.btnGropubxCancel.UseVisualStyleBackColor = false;
-            this.btnGropubxCancel.Click += new System.EventHandler(this.btnGropubxCancel_Click);
+            this.btnGroupBoxCancel.BackColor = System.Drawing.Color.Transparent;
+            this.btnGroupBoxCancel.Font = new System.Drawing.Font("Tahoma", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGroupBoxCancel.Location = new System.Drawing.Point(258, 4);
+            this.btnGroupBoxCancel.Margin = new System.Windows.Forms.Padding(0);
+            this.btnGroupBoxCancel.Name = "btnGroupBoxCancel";
+            this.btnGroupBoxCancel.Size = new System.Drawing.Size(139, 34);
+            this.btnGroupBoxCancel.TabIndex = 5;
+            this.btnGroupBoxCancel.Text = "Cancel";
+            this.btnGroupBoxCancel.UseVisualStyleBackColor = false;
+            this.btnGroupBoxCancel.Click += new System.EventHandler(this.btnGroupBoxCancel_Click);
             // 
             // btnOk
             // 
@@ -488,7 +488,7 @@ namespace OSTLocator
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOSTFiles)).EndInit();
             this.groupBoxSavePath.ResumeLayout(false);
             this.groupBoxSavePath.PerformLayout();
-            this.pnlGropupbx.ResumeLayout(false);
+            this.pnlGroupBox.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -511,11 +511,11 @@ namespace OSTLocator
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.ToolStripMenuItem helpContentsToolStripMenuItem;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Panel pnlGropupbx;
+        private System.Windows.Forms.Panel pnlGroupBox;
         private System.Windows.Forms.Button btnOk;
         private System.Windows.Forms.Button btnPSTSave;
         private System.Windows.Forms.Button btnPSTCancel;
-        private System.Windows.Forms.Button btnGropubxCancel;
+        private System.Windows.Forms.Button btnGroupBoxCancel;
         private System.Windows.Forms.Label labelMsg;
         private System.Windows.Forms.Label label1;
         private System.ComponentModel.BackgroundWorker workerThread;

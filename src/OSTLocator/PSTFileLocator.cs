@@ -600,7 +600,7 @@ namespace OSTLocator
         /// <summary>
         /// Closes the path panel and gives back Exit and Cancel.
         /// </summary>
-        private void btnGropubxCancel_Click(object sender, EventArgs e)
+        private void btnGroupBoxCancel_Click(object sender, EventArgs e)
         {
             this.groupBoxSavePath.Visible = false;
             exitToolStripMenuItem.Enabled = true;
